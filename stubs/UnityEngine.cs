@@ -1,0 +1,26 @@
+// Stand-in for the Unity engine: only what AdmobScript and its start call.
+using System;
+using System.Reflection;
+
+namespace UnityEngine {
+
+	public class Object {
+
+		public static void DontDestroyOnLoad(Object target) {
+			Console.WriteLine(target + " kept across scene loads");
+		}
+	}
+
+	public class GameObject : Object {
+	}
+
+	public class MonoBehaviour : Object {
+
+		public GameObject gameObject = new GameObject();
+
+		// Calls the script's own method, public or not, as the engine calls Awake and Start
+		public void SendMessage(string methodName) {
+			GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(this, null);
+		}
+	}
+}
