@@ -37,6 +37,11 @@ public class AdmobScript : MonoBehaviour {
 			// Only the first instance is stored in Instance and kept across scene loads.
 			DontDestroyOnLoad(gameObject);
 		}
+		else
+		{
+			// A later copy is destroyed, so it loads no ads
+			Destroy(gameObject);
+		}
 	}
 	
 	// Use this for initialization

@@ -6,8 +6,14 @@ namespace UnityEngine {
 
 	public class Object {
 
+		internal bool destroyed;
+
 		public static void DontDestroyOnLoad(Object target) {
 			Console.WriteLine(target + " kept across scene loads");
+		}
+
+		public static void Destroy(Object target) {
+			target.destroyed = true;
 		}
 	}
 
@@ -20,7 +26,8 @@ namespace UnityEngine {
 
 		// Calls the script's own method, public or not, as the engine calls Awake and Start
 		public void SendMessage(string methodName) {
-			GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(this, null);
+			if (!gameObject.destroyed)
+				GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(this, null);
 		}
 	}
 }

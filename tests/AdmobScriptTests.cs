@@ -32,6 +32,7 @@ public class AdmobScriptTests {
 		Start("later");
 		Assert.Same(first, AdmobScript.Instance);
 		Assert.Equal(1, Count("kept across scene loads"));
+		Assert.Equal(0, Count("Interstitial later loading"));
 	}
 
 	[Fact]
