@@ -59,11 +59,8 @@ public class AdmobScript : MonoBehaviour {
 	/// </summary>
 	public void RequestInterstitial() {
 
-		// Id Varaible
-		string id = string.Empty;
-
 		// Android
-		id = androidIterstitialID;
+		string id = androidIterstitialID;
 
 		// Se Le Indica Al Intestitial Ad Del ID Que Va A Utilizar
 		interstitial = new InterstitialAd(/* Android */ id);
@@ -85,11 +82,8 @@ public class AdmobScript : MonoBehaviour {
 	/// </summary>
 	void RequestBanner() {
 
-		// ID Variable
-		string id = string.Empty;
-
 		// Android
-		id = androidBannerID;
+		string id = androidBannerID;
 
 		// Se Inicia El Banner Ad
 		// Se Necesita : Id, El Tamano Del Banner, Posicion
