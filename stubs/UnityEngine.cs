@@ -24,7 +24,7 @@ namespace UnityEngine {
 
 		public GameObject gameObject = new GameObject();
 
-		// Calls the script's own method, public or not, as the engine calls Awake and Start
+		// Calls the script's own method, public or not, as the engine calls Awake and Start, but none on a destroyed object
 		public void SendMessage(string methodName) {
 			if (!gameObject.destroyed)
 				GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(this, null);
